@@ -1,0 +1,46 @@
+using System;
+using System.Windows;
+
+namespace SpeakSpeak
+{
+
+	public sealed class SelectBrush
+	{
+		public static SelectBrush Current { get; } = new SelectBrush();
+
+		private SelectBrush() { }
+
+		public void ChangeStyleColor(string BrushName)
+        {
+			var _brush = new ResourceDictionary();
+
+			Application.Current.Resources.MergedDictionaries.Add(_brush);
+
+			var subBranch = BrushName switch
+			{
+				"None" => "BrushNone",
+				"Blue" => "BrushBlue",
+				"Green" => "BrushGreen",
+				"Orange" => "BrushOrange",
+				"Purple" => "BrushPurple",
+				"SkyBlue" => "BrushSkyBlue",
+				"Red" => "BrushRed",
+				"Yellow" => "BrushYellow",
+				_ => "BrushNone",
+			};
+
+			try
+            {
+				_brush.Source = new System.Uri("pack://application:,,,/uiutl;component/Styles/" + subBranch + ".xaml",
+					UriKind.RelativeOrAbsolute);
+			}
+            catch (Exception ex)
+            {
+				MessageBox.Show(ex.Message, "Component - Style", MessageBoxButton.OK, MessageBoxImage.Exclamation);
+			}
+
+			SScfg.STYLE_COLOR = BrushName;
+        }
+    }
+
+}
