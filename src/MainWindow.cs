@@ -212,7 +212,7 @@ namespace SpeakSpeak
             else if (SScfg.RecentFileList?.Count > 0)     //前回表示文字列
             {
                 // Reopens entry 0 of the recent list.
-                MenuPart.Instance.RepraceRFItem(SScfg.RecentFileList[0] as string);
+                MenuPart.Instance.FileOpen(SScfg.RecentFileList[0] as string);
             }
 
             //音量値、読み上げ速度

@@ -177,6 +177,7 @@ namespace SpeakSpeak
                                             ) )
                                 {
                                     SSData.Instance.SpeakDatas?.Remove( param.UC1.DG01?.SelectedItem as SpeakData );
+                                    UCDGMain.IsDGModify = true;
                                     param.UC1.DG01?.Focus();
                                 }
 
