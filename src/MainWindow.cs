@@ -94,14 +94,12 @@ namespace SpeakSpeak
             }
 
             //uiutl.dllが同じフォルダに存在すれば、スタイル適用
-            if (File.Exists("uiutl.dll"))
+            if (File.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "uiutl.dll")))
             {
                 //色設定情報取得
                 SScfg.STYLE_COLOR = Settings.Default.STYLE_COLOR;
 
-                // The relative name "uiutl.dll" is resolved against the process's current
-                // directory. Loaded only switches that directory to the exe folder later, so a
-                // start from another folder checks there.
+                // "uiutl.dll" is looked for in the exe folder, whatever the current directory.
                 try
                 {
                     //uiutl.dllから色リソース辞書読み込み

@@ -167,7 +167,7 @@ namespace SpeakSpeak
 			var imgDel = new Image() { Source = new BitmapImage(new Uri(@"Assets\DeleteList.png", UriKind.Relative)), Width = 16.0, Height = 16.0 };
 
 			var mmenuCln = new MenuItem { Header = Resources.Menu_File_RecentlyClear, Icon = imgDel };
-			mmenuCln.Click += (s, e) => { SScfg.RecentFileList.Clear(); };
+			mmenuCln.Click += (s, e) => { SScfg.RecentFileList.Clear(); RepraceRFItem(null); };
 			RFmenuLyr.Items.Add(mmenuCln);
 
 			if (prosNoExist.Count > 0)
@@ -234,6 +234,7 @@ namespace SpeakSpeak
 				catch (Exception ex)
 				{
 					_ = MessageBox.Show(ex.Message, "Serialize", MessageBoxButton.OK, MessageBoxImage.Asterisk);
+					return;
 				}
 
 				MW.UC1.DG01.ItemsSource = SSData.Instance.SpeakDatas;

@@ -10,6 +10,8 @@ namespace SpeakSpeak
 
 		private SelectBrush() { }
 
+		private ResourceDictionary lastBrush;
+
 		public void ChangeStyleColor(string BrushName)
         {
 			var _brush = new ResourceDictionary();
@@ -33,6 +35,8 @@ namespace SpeakSpeak
             {
 				_brush.Source = new System.Uri("pack://application:,,,/uiutl;component/Styles/" + subBranch + ".xaml",
 					UriKind.RelativeOrAbsolute);
+				Application.Current.Resources.MergedDictionaries.Remove(lastBrush);
+				lastBrush = _brush;
 			}
             catch (Exception ex)
             {

@@ -98,10 +98,12 @@ namespace SpeakSpeak
 			catch (Exception ex)
 			{
 				_ = MessageBox.Show(ex.Message, "Synthesizer - Set Parameter", MessageBoxButton.OK, MessageBoxImage.Exclamation);
+				Synthesizer.Dispose();
 				hasSpeak = false;
 				EditEnabled(true);
 				_ = DG.Focus();
 				_ = ((DataGridRow)DG.ItemContainerGenerator.ContainerFromIndex(SelIdx)).MoveFocus(new TraversalRequest(FocusNavigationDirection.Next));
+				return;
 			}
 
 			Synthesizer.SpeakCompleted += (s, arg) =>
@@ -121,9 +123,9 @@ namespace SpeakSpeak
 						DG.ScrollIntoView(DG.SelectedItem);
 						hasSpeak = true;
 						TextSpeak();
+						_ = ((DataGridRow)DG.ItemContainerGenerator.ContainerFromIndex(SelIdx)).MoveFocus(new TraversalRequest(FocusNavigationDirection.Next));
+						return;
 					}
-					_ = ((DataGridRow)DG.ItemContainerGenerator.ContainerFromIndex(SelIdx)).MoveFocus(new TraversalRequest(FocusNavigationDirection.Next));
-					return;
 				}
 				
 				if (hasUiutlDll == false)

@@ -68,8 +68,8 @@ namespace SpeakSpeak
                     if (MessageBoxResult.Yes == MessageBox.Show(Resources.MesBox_DeleteRow, "Delete Row", MessageBoxButton.YesNo, MessageBoxImage.Asterisk))
                     {
                         SSData.Instance.SpeakDatas?.Remove(MW.UC1.DG01?.SelectedItem as SpeakData);
+                        IsDGModify = true;
                     }
-                    IsDGModify = true;
                 },
                 () =>
                 {

@@ -20,8 +20,8 @@ namespace SpeakSpeak
         {
             if (!SpeechPart.hasSpeak)
             {
-                SpeechPart.GetInstance.TextSpeak();
                 SpeechPart.hasSpeak = true;
+                SpeechPart.GetInstance.TextSpeak();
             }
         }
         public void CanStart(object sender, CanExecuteRoutedEventArgs e)
