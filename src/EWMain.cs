@@ -71,8 +71,8 @@ namespace SpeakSpeak
 
         public void CanStart(object sender, CanExecuteRoutedEventArgs e)
         {
-            e.CanExecute = (((EditWindow)sender).CBSelVoice?.SelectedValue == null
-                                    ||  EditText == "" || hasSpeak) ? false : true;
+            e.CanExecute = !(((EditWindow)sender).CBSelVoice?.SelectedValue == null
+                                    ||  EditText == "" || hasSpeak);
         }
 
         #region Pause

@@ -148,7 +148,7 @@ namespace SpeakSpeak
                 }
                 else
                 {
-                    if (Path.GetExtension(drops.First()) != ".spkml")
+                    if (Path.GetExtension(drops.First()) != SScfg.FileExtension)
                     {
                         e.Effects = DragDropEffects.None;
                         e.Handled = true;
@@ -194,7 +194,7 @@ namespace SpeakSpeak
             {
                 // RecentFileList has no default value, so it stays null until a first Save and
                 // SScfg keeps its own value.
-                SScfg.RecentFileList = Settings.Default?.RecentFileList;
+                SScfg.RecentFileList = Settings.Default.RecentFileList;
             }
 
             // A launch argument wins over the recent list, even when it is not opened. Because of
@@ -202,9 +202,9 @@ namespace SpeakSpeak
             // leaves the window with no file.
             if (cmds.Length > 1)          //ファイルを指定して起動
             {
-                string fname = Environment.GetCommandLineArgs()[1];
+                string fname = cmds[1];
                 // FileInfo.Extension includes the dot and is compared case-sensitively here.
-                if (File.Exists(fname) && new FileInfo(fname).Extension == ".spkml")
+                if (File.Exists(fname) && new FileInfo(fname).Extension == SScfg.FileExtension)
                     MenuPart.Instance.FileOpen(fname);
             }
             else if (SScfg.RecentFileList?.Count > 0)     //前回表示文字列

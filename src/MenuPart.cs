@@ -37,8 +37,6 @@ namespace SpeakSpeak
 
 		public void SSFileOpen()
 		{
-			var thisMsgName = "FileRead : ";
-
 			var xmlOpen = new OpenFileDialog()
 			{
 				InitialDirectory = string.IsNullOrEmpty(SScfg.FileDir) ? null : SScfg.FileDir,
@@ -242,7 +240,6 @@ namespace SpeakSpeak
 				MW.DspFileName.Text = SScfg.FileName;
 				UCDGMain.IsDGModify = false;
 				RepraceRFItem(saveDialog.FileName);
-				UCDGMain.IsDGModify = false;
 			}
 		}
 #pragma warning restore CA1801
@@ -276,7 +273,7 @@ namespace SpeakSpeak
 			_ = sb.Append("言語（カルチャ情報） : " + Thread.CurrentThread.CurrentCulture.DisplayName + Environment.NewLine);
 
 			_ = sb.Append("コンピューター名 : " + Environment.MachineName + Environment.NewLine);
-			_ = sb.Append("ログオンしている人のユーザー名 : " + Environment.UserName.ToString() + Environment.NewLine);
+			_ = sb.Append("ログオンしている人のユーザー名 : " + Environment.UserName + Environment.NewLine);
 			return sb.ToString();
 		}
     }

@@ -55,7 +55,7 @@ namespace SpeakSpeak
                 },
                 () =>
                 {
-                    return MW.UC1.DG01.Items.Count < 1000 ? true : false;
+                    return MW.UC1.DG01.Items.Count < 1000;
                 }
                 );
         }
@@ -73,7 +73,7 @@ namespace SpeakSpeak
                 },
                 () =>
                 {
-                    return MW.UC1.DG01.SelectedIndex > -1 ? true : false;
+                    return MW.UC1.DG01.SelectedIndex > -1;
                 }
                 );
         }
@@ -103,7 +103,7 @@ namespace SpeakSpeak
                 },
                 () =>
                 {
-                    return MW.UC1.DG01.SelectedIndex > -1 ? true : false;
+                    return MW.UC1.DG01.SelectedIndex > -1;
                 }
                 );
         }

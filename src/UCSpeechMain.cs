@@ -26,10 +26,10 @@ namespace SpeakSpeak
         }
         public void CanStart(object sender, CanExecuteRoutedEventArgs e)
         {
-            e.CanExecute =
+            e.CanExecute = !(
                 string.IsNullOrWhiteSpace((DG?.SelectedItem as SpeakData)?.Text) ||
                 SpeechPart.hasSpeak ||
-                string.IsNullOrEmpty(((ComboBox)DG?.Columns[3]?.GetCellContent(DG.SelectedItem))?.Text) ? false : true;
+                string.IsNullOrEmpty(((ComboBox)DG?.Columns[3]?.GetCellContent(DG.SelectedItem))?.Text));
         }
         public void Pause(object sender, ExecutedRoutedEventArgs e)
         {
@@ -37,7 +37,7 @@ namespace SpeakSpeak
         }
         public void CanPause(object sender, CanExecuteRoutedEventArgs e)
         {
-            e.CanExecute = SpeechPart.hasSpeak ? true : false;
+            e.CanExecute = SpeechPart.hasSpeak;
         }
         public void Stop(object sender, ExecutedRoutedEventArgs e)
         {
@@ -45,7 +45,7 @@ namespace SpeakSpeak
         }
         public void CanStop(object sender, CanExecuteRoutedEventArgs e)
         {
-            e.CanExecute = SpeechPart.hasSpeak ? true : false;
+            e.CanExecute = SpeechPart.hasSpeak;
         }
 
         public bool IsContinu
