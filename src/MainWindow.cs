@@ -46,16 +46,16 @@ namespace SpeakSpeak
             UC2.DataContext = _mWMain._speechMain;
 
             //メニューバー
-            MenuMain PG_MMain = new MenuMain();
+            MenuMain menuMain = new MenuMain();
 
             // Bindings sit on the window, so every menu item and toolbar button that uses one of
             // these commands routes to the same MenuMain handler. Each CanX handler decides
             // whether those controls are enabled.
-            CommandBindings.Add(new CommandBinding(ApplicationCommands.New, PG_MMain.New, PG_MMain.CanNew));
-            CommandBindings.Add(new CommandBinding(ApplicationCommands.Open, PG_MMain.Open, PG_MMain.CanOpen));
-            CommandBindings.Add(new CommandBinding(ApplicationCommands.Save, PG_MMain.Save, PG_MMain.CanSave));
-            CommandBindings.Add(new CommandBinding(ApplicationCommands.SaveAs, PG_MMain.SaveAs, PG_MMain.CanSaveAs));
-            CommandBindings.Add(new CommandBinding(ApplicationCommands.Close, PG_MMain.Close, PG_MMain.CanClose));
+            CommandBindings.Add(new CommandBinding(ApplicationCommands.New, menuMain.New, menuMain.CanNew));
+            CommandBindings.Add(new CommandBinding(ApplicationCommands.Open, menuMain.Open, menuMain.CanOpen));
+            CommandBindings.Add(new CommandBinding(ApplicationCommands.Save, menuMain.Save, menuMain.CanSave));
+            CommandBindings.Add(new CommandBinding(ApplicationCommands.SaveAs, menuMain.SaveAs, menuMain.CanSaveAs));
+            CommandBindings.Add(new CommandBinding(ApplicationCommands.Close, menuMain.Close, menuMain.CanClose));
 
             // Playback commands go straight to the speech part of the view model, not through
             // MenuMain.
@@ -64,7 +64,7 @@ namespace SpeakSpeak
             CommandBindings.Add(new CommandBinding(MediaCommands.Stop, _mWMain._speechMain.Stop, _mWMain._speechMain.CanStop));
 
             // No CanExecute handler is given, so Help is always enabled.
-            CommandBindings.Add(new CommandBinding(ApplicationCommands.Help, PG_MMain.Help));
+            CommandBindings.Add(new CommandBinding(ApplicationCommands.Help, menuMain.Help));
         } 
         #endregion
 

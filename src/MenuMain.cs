@@ -20,9 +20,9 @@ namespace SpeakSpeak
 
             MenuPart.Instance.ClearDG();
 
-            foreach ( var L in ((MainWindow)sender).UC1.DG01.Columns )
+            foreach ( var col in ((MainWindow)sender).UC1.DG01.Columns )
             {
-                L.Width = System.Windows.Controls.DataGridLength.SizeToHeader;
+                col.Width = System.Windows.Controls.DataGridLength.SizeToHeader;
             }
 
             SSData.Instance.SpeakDatas.Add(
@@ -273,9 +273,9 @@ namespace SpeakSpeak
                 {
                     System.Diagnostics.Process.Start( SScfg.CurDir + "\\help\\index.html" );
                 }
-                catch ( System.Exception an )
+                catch ( System.Exception ex )
                 {
-                    System.Windows.MessageBox.Show( an.Message
+                    System.Windows.MessageBox.Show( ex.Message
                         , "HELP Files - Open"
                         , System.Windows.MessageBoxButton.OK
                         , System.Windows.MessageBoxImage.Information

@@ -122,7 +122,7 @@ namespace SpeakSpeak
 				SScfg.RecentFileList.RemoveAt(12);
 			}
 
-			var prosNoExist = new List<string>();
+			var missingFiles = new List<string>();
 
 			var RFmenuLyr = MW.MRUList1;
 
@@ -154,13 +154,13 @@ namespace SpeakSpeak
 				}
 				else
 				{
-					prosNoExist.Add(itemFPath);
+					missingFiles.Add(itemFPath);
 				}
 			}
 
 			// 履歴クリアのアイテムを追加
-			var mmenuDemiter = new Separator();
-			RFmenuLyr.Items.Add(mmenuDemiter);
+			var mmenuSeparator = new Separator();
+			RFmenuLyr.Items.Add(mmenuSeparator);
 
 			var imgDel = new Image() { Source = new BitmapImage(new Uri(@"Assets\DeleteList.png", UriKind.Relative)), Width = 16.0, Height = 16.0 };
 
@@ -168,11 +168,11 @@ namespace SpeakSpeak
 			mmenuCln.Click += (s, e) => { SScfg.RecentFileList.Clear(); RepraceRFItem(null); };
 			RFmenuLyr.Items.Add(mmenuCln);
 
-			if (prosNoExist.Count > 0)
+			if (missingFiles.Count > 0)
 			{
-				foreach (var nxX in prosNoExist)
+				foreach (var missingFile in missingFiles)
 				{
-					_ = SScfg.RecentFileList.Remove(nxX);
+					_ = SScfg.RecentFileList.Remove(missingFile);
 				}
 			}
 		}  // End Of RepraceRFItem

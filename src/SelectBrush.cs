@@ -18,7 +18,7 @@ namespace SpeakSpeak
 
 			Application.Current.Resources.MergedDictionaries.Add(_brush);
 
-			var subBranch = BrushName switch
+			var brushFile = BrushName switch
 			{
 				"None" => "BrushNone",
 				"Blue" => "BrushBlue",
@@ -33,7 +33,7 @@ namespace SpeakSpeak
 
 			try
             {
-				_brush.Source = new System.Uri("pack://application:,,,/uiutl;component/Styles/" + subBranch + ".xaml",
+				_brush.Source = new System.Uri("pack://application:,,,/uiutl;component/Styles/" + brushFile + ".xaml",
 					UriKind.RelativeOrAbsolute);
 				Application.Current.Resources.MergedDictionaries.Remove(lastBrush);
 				lastBrush = _brush;

@@ -65,7 +65,7 @@ namespace SpeakSpeak
             DG01.IsReadOnly = false;
         }
 
-        private void LayoutRoot_PreviewMouseMouseLeftButtonUp(object sender, MouseButtonEventArgs e) // OnPreviewMouseLeftButtonUp
+        private void LayoutRoot_PreviewMouseLeftButtonUp(object sender, MouseButtonEventArgs e) // OnPreviewMouseLeftButtonUp
         {
             if (!IsDragging || IsEditing) { return; }
             SpeakData dropTarget = (SpeakData)DG01.SelectedItem;
